@@ -436,4 +436,116 @@ namespace DeviceConnections
             }
         }
     }
+
+    /// <summary>
+    /// Device event user verified.
+    /// </summary>
+    public class DeviceConnVerifyEventArgs : EventArgs
+    {
+    }
+
+    /// <summary>
+    /// Device event user not verified.
+    /// </summary>
+    public class DeviceConnNotVerifyEventArgs : EventArgs
+    {
+    }
+
+    /// <summary>
+    /// Device event error connecting device.
+    /// </summary>
+    public class DeviceConnErrorEventArgs : EventArgs
+    {
+    }
+
+    /// <summary>
+    /// Device event finger enrolled.
+    /// </summary>
+    public class EnrollFingerEventArgs : EventArgs
+    {
+    }
+
+    /// <summary>
+    /// USB device event finger enrolled.
+    /// </summary>
+    public class EnrollFingerUSBEventArgs : EventArgs
+    {
+    }
+
+    /// <summary>
+    /// Device event finger placed on device.
+    /// </summary>
+    public class FingerEventArgs : EventArgs
+    {
+    }
+
+    /// <summary>
+    /// Device event RFID card verified.
+    /// </summary>
+    public class RFIDCardVerifyEventArgs : EventArgs
+    {
+    }
+
+    /// <summary>
+    /// Device event finger image received.
+    /// </summary>
+    public class ReceiveFingerImageEventArgs : EventArgs
+    {
+    }
+
+    /// <summary>
+    /// Kimaldi device event key pressed.
+    /// </summary>
+    public class KimaldiOnKeyEventArgs : EventArgs
+    {
+    }
+
+    /// <summary>
+    /// Kimaldi device event digital input changed.
+    /// </summary>
+    public class KimaldiOnDigitalInputEventArgs : EventArgs
+    {
+    }
+
+    /// <summary>
+    /// Device event door status changed.
+    /// </summary>
+    public class DoorStatusEventArgs : EventArgs
+    {
+    }
+
+    /// <summary>
+    /// UHF reader event tag received.
+    /// </summary>
+    public class TagUHFReceived : EventArgs
+    {
+    }
+
+    /// <summary>
+    /// UHF reader event schedule.
+    /// </summary>
+    public class UHFReaderSchedule : EventArgs
+    {
+    }
+
+    /// <summary>
+    /// LPR device event plate received.
+    /// </summary>
+    public class LprPlateReceived : EventArgs
+    {
+    }
+
+    /// <summary>
+    /// Counting device event people counted.
+    /// </summary>
+    public class CountPeopleReceived : EventArgs
+    {
+    }
+
+    /// <summary>
+    /// ZK InBio device event triggered.
+    /// </summary>
+    public class InbioEventTriggerEventArgs : EventArgs
+    {
+    }
 }
