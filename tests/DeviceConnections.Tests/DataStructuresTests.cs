@@ -82,6 +82,7 @@ namespace DeviceConnections.Tests
             week[DayOfWeek.Sunday] = null;
             week[DayOfWeek.Monday] = Day();
             week[DayOfWeek.Tuesday] = Day(Block(DayOfWeek.Tuesday, 9, 15, 18, 45));
+            week[7] = new ArrayList { Block(DayOfWeek.Sunday, 10, 0, 14, 0) };
             DayScheduleBlock schedule = new DayScheduleBlock();
 
             Assert.Equal("00000000" + "00000000" + "09151845" + "00000000" + "00000000" + "00000000" + "00000000",
@@ -104,6 +105,7 @@ namespace DeviceConnections.Tests
             Assert.Throws<ArgumentNullException>(() => collection.Insert(0, null));
             Assert.Throws<ArgumentNullException>(() => list.Add(null));
             Assert.Throws<ArgumentException>(() => list.Insert(0, "08:00"));
+            Assert.Throws<ArgumentException>(() => list.Add("08:00"));
             Assert.Empty(collection);
         }
     }

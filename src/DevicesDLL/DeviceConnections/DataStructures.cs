@@ -497,7 +497,7 @@ namespace DeviceConnections
             }
             catch (Exception)
             {
-                sb = GetWeekDay(day, blockNumber, false);
+                sb = GetWeekDay(day, blockNumber, holiday);
                 sb.Append("0000");
                 sb.Append("0000");
             }
@@ -675,7 +675,7 @@ namespace DeviceConnections
             if (null == value)
                 throw new ArgumentNullException("value", "Collection does not accept null members");
             if (null == dhListItem)
-                throw new ArgumentException("Collection member must be of type Person", "value");
+                throw new ArgumentException("Collection member must be of type DayScheduleBlock", "value");
             Insert(index, dhListItem);
         }
 
@@ -685,6 +685,8 @@ namespace DeviceConnections
             DayScheduleBlock dhListItem = value as DayScheduleBlock;
             if (null == value)
                 throw new ArgumentNullException("value", "You cannot add an object with null reference to the collection");
+            if (null == dhListItem)
+                throw new ArgumentException("Collection member must be of type DayScheduleBlock", "value");
             return (Add(dhListItem));
         }
 
@@ -867,7 +869,7 @@ namespace DeviceConnections
             if (null == value)
                 throw new ArgumentNullException("value", "Collection does not accept null members");
             if (null == dhListItem)
-                throw new ArgumentException("Collection member must be of type Person", "value");
+                throw new ArgumentException("Collection member must be of type DayScheduleBlock", "value");
             Insert(index, dhListItem);
         }
 
@@ -877,6 +879,8 @@ namespace DeviceConnections
             DayScheduleBlock dhListItem = value as DayScheduleBlock;
             if (null == value)
                 throw new ArgumentNullException("value", "You cannot add an object with null reference to the collection");
+            if (null == dhListItem)
+                throw new ArgumentException("Collection member must be of type DayScheduleBlock", "value");
             return (Add(dhListItem));
         }
 

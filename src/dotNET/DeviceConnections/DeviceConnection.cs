@@ -576,7 +576,7 @@ namespace DeviceConnections
                         this._location = location;
                         this._ip = ip;
                         this._lastErrorString = "";
-                        this._code = string.Empty;
+                        this._code = code;
 
                         this._timeDevice = timeDevice;
                         this._accessDevice = accessDevice;
