@@ -573,7 +573,7 @@ namespace DeviceConnections
         //Indexer IList
         object IList.this[int index]
         {
-            get { return (DayScheduleBlock)arrList[index]; }
+            get { return arrList[index]; }
             set
             {
                 //As this method is explicitly implementing the IList interface,
@@ -767,7 +767,7 @@ namespace DeviceConnections
         //Indexer IList
         object IList.this[int index]
         {
-            get { return (DayScheduleBlock)arrList[index]; }
+            get { return arrList[index]; }
             set
             {
                 //As this method is explicitly implementing the IList interface,
